@@ -1,0 +1,11 @@
+namespace FormWebCore.Models.DB
+{
+    /// <summary>
+    /// Ledger account of a company (Firma.Konto).
+    /// </summary>
+    public class Konto
+    {
+        public int KontoId { get; set; }
+        public int FirmaId { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Linq;
+using FormWebCore.Models.DB;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Abstractions;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.ModelBinding.Validation;
+using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace FormWebCore.Tests
+{
+    /// <summary>
+    /// Job 4: Firma validated and labelled by MVC through FirmaMetadata.
+    /// </summary>
+    public class FirmaMetadataTests
+    {
+        private static readonly ServiceProvider Services =
+            new ServiceCollection().AddLogging().AddMvcCore().AddDataAnnotations().Services.BuildServiceProvider();
+
+        private static string[] Validate(string naziv, string oib)
+        {
+            var context = new ActionContext(new DefaultHttpContext { RequestServices = Services }, new RouteData(), new ActionDescriptor());
+            Services.GetRequiredService<IObjectModelValidator>().Validate(context, null, "", new Firma { Naziv = naziv, Oib = oib });
+            return context.ModelState.Where(e => e.Value.Errors.Count > 0).Select(e => e.Key).ToArray();
+        }
+
+        [Fact]
+        public void MvcAppliesFirmaMetadata()
+        {
+            Assert.Empty(Validate("Firma d.o.o.", "12345678901"));
+            Assert.Equal(new[] { "Naziv" }, Validate("", "12345678901"));
+            Assert.Equal(new[] { "Oib" }, Validate("Firma d.o.o.", "1234567890a"));
+            var metadata = Services.GetRequiredService<IModelMetadataProvider>().GetMetadataForProperty(typeof(Firma), "Oib");
+            Assert.Equal("OIB", metadata.DisplayName);
+        }
+    }
+}
