@@ -1,7 +1,7 @@
 namespace FormWebCore.Models.DB
 {
     /// <summary>
-    /// Bank row, linked from a company's bank account (FirmaRacun.Banka).
+    /// Bank of an account.
     /// </summary>
     public class Banka
     {

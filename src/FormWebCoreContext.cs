@@ -3,8 +3,7 @@ using Microsoft.EntityFrameworkCore;
 namespace FormWebCore.Models.DB
 {
     /// <summary>
-    /// Database context of the company register; the caller picks the provider through the
-    /// options. Keys, foreign keys and navigations not set here come from EF Core's conventions.
+    /// Database context; the caller picks the provider. EF Core's conventions find the rest.
     /// </summary>
     public class FormWebCoreContext : DbContext
     {

@@ -1,7 +1,7 @@
 namespace FormWebCore.Models.DB
 {
     /// <summary>
-    /// Ledger account of a company (Firma.Konto).
+    /// Ledger account of a company.
     /// </summary>
     public class Konto
     {

@@ -1,7 +1,7 @@
 namespace FormWebCore.Models.DB
 {
     /// <summary>
-    /// Place row; belongs to a country (Drzava.Mjesto).
+    /// Place, owned by a country.
     /// </summary>
     public class Mjesto
     {

@@ -1,7 +1,7 @@
 namespace FormWebCore.Models.DB
 {
     /// <summary>
-    /// Street row, linked from a company (Firma.Ulica).
+    /// Street of a company.
     /// </summary>
     public class Ulica
     {

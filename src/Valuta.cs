@@ -1,7 +1,7 @@
 namespace FormWebCore.Models.DB
 {
     /// <summary>
-    /// Currency row, linked from an account's currency (FirmaRacunValuta.Valuta).
+    /// Currency of an account.
     /// </summary>
     public class Valuta
     {

@@ -2,10 +2,8 @@ using System.Linq;
 using FormWebCore.Models.DB;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.Mvc.Abstractions;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Microsoft.AspNetCore.Mvc.ModelBinding.Validation;
-using Microsoft.AspNetCore.Routing;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
@@ -21,9 +19,9 @@ namespace FormWebCore.Tests
 
         private static string[] Validate(string naziv, string oib)
         {
-            var context = new ActionContext(new DefaultHttpContext { RequestServices = Services }, new RouteData(), new ActionDescriptor());
-            Services.GetRequiredService<IObjectModelValidator>().Validate(context, null, "", new Firma { Naziv = naziv, Oib = oib });
-            return context.ModelState.Where(e => e.Value.Errors.Count > 0).Select(e => e.Key).ToArray();
+            var action = new ActionContext { HttpContext = new DefaultHttpContext { RequestServices = Services } };
+            Services.GetRequiredService<IObjectModelValidator>().Validate(action, null, "", new Firma { Naziv = naziv, Oib = oib });
+            return action.ModelState.Where(e => e.Value.Errors.Count > 0).Select(e => e.Key).ToArray();
         }
 
         [Fact]
@@ -32,8 +30,7 @@ namespace FormWebCore.Tests
             Assert.Empty(Validate("Firma d.o.o.", "12345678901"));
             Assert.Equal(new[] { "Naziv" }, Validate("", "12345678901"));
             Assert.Equal(new[] { "Oib" }, Validate("Firma d.o.o.", "1234567890a"));
-            var metadata = Services.GetRequiredService<IModelMetadataProvider>().GetMetadataForProperty(typeof(Firma), "Oib");
-            Assert.Equal("OIB", metadata.DisplayName);
+            Assert.Equal("OIB", Services.GetRequiredService<IModelMetadataProvider>().GetMetadataForProperty(typeof(Firma), "Oib").DisplayName);
         }
     }
 }
