@@ -10,7 +10,7 @@ using Xunit;
 namespace FormWebCore.Tests
 {
     /// <summary>
-    /// Job 4: Firma validated and labelled by MVC through FirmaMetadata.
+    /// Firma validated and labelled by MVC through FirmaMetadata.
     /// </summary>
     public class FirmaMetadataTests
     {

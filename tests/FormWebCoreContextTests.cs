@@ -7,7 +7,7 @@ using Xunit;
 namespace FormWebCore.Tests
 {
     /// <summary>
-    /// Jobs 1 to 3: saved through one FormWebCoreContext, read back through a new one.
+    /// Saved through one FormWebCoreContext, read back through a new one.
     /// </summary>
     public class FormWebCoreContextTests
     {
